@@ -47,9 +47,17 @@ namespace Events.Tests
                 };
                 timer.Start();
                 btnStart.PerformClick();
+                // Die Aufgabe läuft im Hintergrund: der Klick kehrt sofort zurück, und die
+                // Oberfläche zeigt Zwischenstände, bis die Meldung geschlossen ist.
+                bool zwischenstandGesehen = false;
+                while (!meldungGeschlossen || !btnStart.Enabled)
+                {
+                    Application.DoEvents();
+                    zwischenstandGesehen |= prgFortschritt.Value > 0 && prgFortschritt.Value < prgFortschritt.Maximum;
+                }
                 timer.Stop();
 
-                Assert.True(meldungGeschlossen);
+                Assert.True(zwischenstandGesehen);
                 Assert.Equal(prgFortschritt.Maximum, prgFortschritt.Value);
                 Assert.False(prgFortschritt.Visible);
                 Assert.True(btnStart.Enabled);

@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 namespace Events_Beispiel
@@ -11,8 +12,8 @@ namespace Events_Beispiel
         }
 
         /// <summary>
-        /// A fresh instance per click, so handlers never accumulate; MacheWas runs synchronously on
-        /// the UI thread, so the form does not repaint until it returns.
+        /// A fresh instance per click, so handlers never accumulate; MacheWas runs on a worker thread,
+        /// so the form stays responsive, and its event handlers hand over to the UI thread.
         /// </summary>
         private void btnStart_Click(object sender, EventArgs e)
         {
@@ -25,11 +26,16 @@ namespace Events_Beispiel
             Ebk.progressing += new EventBeispielklasse.delState(Ebk_progressing);
 
             //... und losmachen.
-            Ebk.MacheWas();
+            Task.Run(() => Ebk.MacheWas());
         }
 
         private void Ebk_progressing(int min, int max, int value)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new EventBeispielklasse.delState(Ebk_progressing), min, max, value);
+                return;
+            }
             //Hier NACH dem Delegat entsprechend parameter abgreifen. In unserem Beispiel den aktuellen wert sowie max. wert.
             prgFortschritt.Minimum = min;
             prgFortschritt.Maximum = max;
@@ -44,6 +50,11 @@ namespace Events_Beispiel
         /// </summary>
         private void Ebk_End(bool success, DateTime dauer)
         {
+            if (InvokeRequired)
+            {
+                Invoke(new EventBeispielklasse.delEnd(Ebk_End), success, dauer);
+                return;
+            }
             if (success)
                 MessageBox.Show("Aufgabe ist erfolgreich beendet, dauer: " + dauer.ToLongTimeString());
             else
@@ -56,6 +67,11 @@ namespace Events_Beispiel
 
         private void Ebk_Start()
         {
+            if (InvokeRequired)
+            {
+                Invoke(new EventBeispielklasse.delStart(Ebk_Start));
+                return;
+            }
             //UI entsprechend anpassen.
             prgFortschritt.Visible = true;
             // Disabled at Start and re-enabled only in Ebk_End, which the finally block always
